@@ -1,0 +1,4 @@
+namespace PMDESurfaceEditor
+{
+    using PEPlugin.Pmd;
+}
