@@ -87,7 +87,7 @@ namespace PMDESurfaceEditor
 
 			// Selected vertex positions are read only when bone positions are to be moved toward
 			// them.
-			if (init.BonePos != BonePosProperty.Unchanged) {
+			if (init.BonePos != BonePosProperty.None) {
 				SDX.V3[] sels = new SDX.V3[init.SelectedVertices.Count()];
 
 				for (int i = 0; i < init.SelectedVertices.Count(); i++)
@@ -372,14 +372,14 @@ namespace PMDESurfaceEditor
 			// When jointed weighting is on, jointedBone is passed through; otherwise null is
 			// passed in its place. BDEF2 also uses WeightRate.
 			if (init.EnableJointedWeight) {
-				if (update.WeightType == BoneWeightType.BDEF1)
+				if (update.WeightType == WeightTypeProperty.BDEF1)
 					controller.RegisterVertexBDEF1(ibone, init.SelectedVertices, ivertex, jointedBone);
 				else
 					controller.RegisterVertexBDEF2(
 						ibone, init.SelectedVertices, ivertex, update.WeightRate, jointedBone);
 			}
 			else {
-				if (update.WeightType == BoneWeightType.BDEF1)
+				if (update.WeightType == WeightTypeProperty.BDEF1)
 					controller.RegisterVertexBDEF1(ibone, init.SelectedVertices, ivertex, null);
 				else
 					controller.RegisterVertexBDEF2(

@@ -392,7 +392,7 @@ namespace PMDESurfaceEditor
                     }
                     else
                     {
-                        if (weightProp == WeightRateProperty.Linear)
+                        if (weightProp == WeightRateProperty.Dull)
                         {
                             ans = 1 - bunshi;
                         }
@@ -406,7 +406,7 @@ namespace PMDESurfaceEditor
                             // steeply toward 0 near 1.
                             ans = (float)((1 - Math.Tanh(Math.Abs(bunshi) * 2 * Math.PI - Math.PI)) / 2);
                         }
-                        // Linear weights go negative beyond fraction 1, so all curves are clamped
+                        // Dull weights go negative beyond fraction 1, so all curves are clamped
                         // to [0, 1] and the two weights sum to 1.
                         if (ans > 1)
                         {

@@ -86,12 +86,12 @@ namespace PMDESurfaceEditor
                 }
                 else
                 {
-                    // For dot = 0.25: Linear gives 0.75, Normal gives (cos(0.25π)+1)/2 ≈ 0.854,
+                    // For dot = 0.25: Dull gives 0.75, Normal gives (cos(0.25π)+1)/2 ≈ 0.854,
                     // and the tanh curve gives (1 - tanh(-π/2))/2 ≈ 0.958.
-                    if (weightProp == WeightRateProperty.Linear) { dot = 1f - dot; }
+                    if (weightProp == WeightRateProperty.Dull) { dot = 1f - dot; }
                     else if (weightProp == WeightRateProperty.Normal) { dot = (float)((Math.Cos(dot * Math.PI) + 1) / 2); }
                     else { dot = (float)((1 - Math.Tanh(Math.Abs(dot) * 2 * Math.PI - Math.PI)) / 2); }
-                    // Past the next bone (dot > 1) the Linear value turns negative, so it is
+                    // Past the next bone (dot > 1) the Dull value turns negative, so it is
                     // clamped to keep both weights in 0..1 and their sum at 1.
                     if (dot > 1f) { dot = 1; }
                     else if (dot < 0f) { dot = 0; }

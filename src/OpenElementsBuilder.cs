@@ -422,7 +422,7 @@ namespace PMDESurfaceEditor
                     }
                     else
                     {
-                        if (weightProp == WeightRateProperty.Linear) { dot = 1f - dot; }
+                        if (weightProp == WeightRateProperty.Dull) { dot = 1f - dot; }
                         else if (weightProp == WeightRateProperty.Normal) { dot = (float)((Math.Cos(dot * Math.PI) + 1) / 2); }
                         else { dot = (float)((1 - Math.Tanh(Math.Abs(dot) * 2 * Math.PI - Math.PI)) / 2); }
                         if (dot > 1f) { dot = 1f; }

@@ -157,7 +157,7 @@ namespace PMDESurfaceEditor
             // refine them rather than replace them.
             this.bonePos = this.controller.GetBonePos(this.nrow, this.nclm, this.init.CurveBuilderRow, this.init.CurveBuilderColumn, anchors);
 
-            if (this.init.BonePos != BonePosProperty.Curve)
+            if (this.init.BonePos != BonePosProperty.None)
             {
                 // ivertex must already be filled before this runs; the constructors populate it
                 // before they call UpdateAnchors.
@@ -393,7 +393,7 @@ namespace PMDESurfaceEditor
             // update weight info.
             if (this.init.EnableJointedWeight)
             {
-                if (update.WeightType == WeightType.BDEF1)
+                if (update.WeightType == WeightTypeProperty.BDEF1)
                 {
                     this.controller.RegisterVertexBDEF1(this.iwbone, this.init.SelectedVertices, this.ivertex, this.jointedBone);
                 }
@@ -404,7 +404,7 @@ namespace PMDESurfaceEditor
             }
             else
             {
-                if (update.WeightType == WeightType.BDEF1)
+                if (update.WeightType == WeightTypeProperty.BDEF1)
                 {
                     this.controller.RegisterVertexBDEF1(this.iwbone, this.init.SelectedVertices, this.ivertex, null);
                 }

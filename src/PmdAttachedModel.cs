@@ -42,7 +42,7 @@ public class PmdAttachedModel : AttachedModel {
 				var bone = bd.XBone();
 				bone.Name = init.GetBoneName(r, s);
 				bone.NameE = init.GetBoneNameE(r, s);
-				bone.Kind = BoneKind.回転;
+				bone.Kind = BoneKind.Rotate;
 
 				if (r > 0) {
 					bone.Parent = bones[r - 1, s];
@@ -54,7 +54,7 @@ public class PmdAttachedModel : AttachedModel {
 			}
 			// The tip bone points nowhere and is hidden, since it has no body of its own.
 			bones[nrow - 1, s].To = null;
-			bones[nrow - 1, s].Kind = BoneKind.非表示;
+			bones[nrow - 1, s].Kind = BoneKind.Invisible;
 		}
 		for (var r = 0; r < nrow - 1; r++) {
 			for (var s = 0; s < nclm; s++) {

@@ -41,7 +41,7 @@ public class PmxAttachedModel : AttachedModel {
 				var bone = bd.Bone();
 				bone.Name = init.GetBoneName(r, s);
 				bone.NameE = init.GetBoneNameE(r, s);
-				bone.SetPMDBoneKind(BoneKind.回転);
+				bone.SetPMDBoneKind(BoneKind.Rotate);
 
 				if (r > 0) {
 					bone.Parent = bones[r - 1, s];
@@ -54,7 +54,7 @@ public class PmxAttachedModel : AttachedModel {
 			// The last row is the chain tip: it has no target and is hidden, and no body is built
 			// for it.
 			bones[nrow - 1, s].ToBone = null;
-			bones[nrow - 1, s].SetPMDBoneKind(BoneKind.非表示);
+			bones[nrow - 1, s].SetPMDBoneKind(BoneKind.Invisible);
 		}
 		for (var r = 0; r < nrow - 1; r++) {
 			for (var s = 0; s < nclm; s++) {
