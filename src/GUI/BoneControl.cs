@@ -46,23 +46,23 @@ namespace PMDESurfaceEditor.GUI
 		/// ボーンウェイトの変化率を取得/設定します。
 		/// </summary>
 		/// <returns>ボーンウェイトの変化率</returns>
-		public WeightRateProperty WeightRate
+		public PMDESurfaceEditor.WeightRateProperty WeightRate
 		{
 			get{
 				// When no button is checked this falls through to Sharp; the designer starts with
 				// Dull checked.
 				return
-					(this.radioWeightDull.Checked) ? WeightRateProperty.Dull :
-					(this.radioWeightNormal.Checked) ? WeightRateProperty.Normal : WeightRateProperty.Sharp;
+					(this.radioWeightDull.Checked) ? PMDESurfaceEditor.WeightRateProperty.Dull :
+					(this.radioWeightNormal.Checked) ? PMDESurfaceEditor.WeightRateProperty.Normal : PMDESurfaceEditor.WeightRateProperty.Sharp;
 			}
 
 			set{
 				switch(value)
 				{
-				case WeightRateProperty.Dull:
+				case PMDESurfaceEditor.WeightRateProperty.Dull:
 					this.radioWeightDull.Checked = true;
 					break;
-				case WeightRateProperty.Normal:
+				case PMDESurfaceEditor.WeightRateProperty.Normal:
 					this.radioWeightNormal.Checked = true;
 					break;
 				// Any other value, including an undefined enum cast, selects Sharp.
@@ -77,22 +77,22 @@ namespace PMDESurfaceEditor.GUI
 		/// ボーンウェイトのタイプを取得/設定します。
 		/// </summary>
 		/// <returns>ボーンウェイトのタイプ</returns>
-		public WeightTypeProperty WeightType
+		public PMDESurfaceEditor.WeightTypeProperty WeightType
 		{
 			get{
 				// BDEF4 is returned whenever neither BDEF1 nor BDEF2 is checked.
 				return
-					(this.radioBDEF1.Checked) ? WeightTypeProperty.BDEF1 :
-					(this.radioBDEF2.Checked) ? WeightTypeProperty.BDEF2 : WeightTypeProperty.BDEF4;
+					(this.radioBDEF1.Checked) ? PMDESurfaceEditor.WeightTypeProperty.BDEF1 :
+					(this.radioBDEF2.Checked) ? PMDESurfaceEditor.WeightTypeProperty.BDEF2 : PMDESurfaceEditor.WeightTypeProperty.BDEF4;
 			}
 
 			set{
 				switch(value)
 				{
-				case WeightTypeProperty.BDEF1:
+				case PMDESurfaceEditor.WeightTypeProperty.BDEF1:
 					this.radioBDEF1.Checked = true;
 					break;
-				case WeightTypeProperty.BDEF2:
+				case PMDESurfaceEditor.WeightTypeProperty.BDEF2:
 					this.radioBDEF2.Checked = true;
 					break;
 				default:
@@ -106,22 +106,22 @@ namespace PMDESurfaceEditor.GUI
 		/// ボーン位置の調整を取得/設定します。
 		/// </summary>
 		/// <returns>ボーン位置の調整</returns>
-		public BonePosProperty BonePos
+		public PMDESurfaceEditor.BonePosProperty BonePos
 		{
 			get{
 				// Optimal is returned whenever neither None nor Nearest is checked.
 				return
-					(this.radioBonePosNone.Checked) ? BonePosProperty.None :
-					(this.radioBonePosNearest.Checked) ? BonePosProperty.Nearest : BonePosProperty.Optimal;
+					(this.radioBonePosNone.Checked) ? PMDESurfaceEditor.BonePosProperty.None :
+					(this.radioBonePosNearest.Checked) ? PMDESurfaceEditor.BonePosProperty.Nearest : PMDESurfaceEditor.BonePosProperty.Optimal;
 			}
 
 			set{
 				switch(value)
 				{
-				case BonePosProperty.None:
+				case PMDESurfaceEditor.BonePosProperty.None:
 					this.radioBonePosNone.Checked = true;
 					break;
-				case BonePosProperty.Nearest:
+				case PMDESurfaceEditor.BonePosProperty.Nearest:
 					this.radioBonePosNearest.Checked = true;
 					break;
 				default:

@@ -23,6 +23,14 @@ namespace PMDESurfaceEditor.GUI
                 "曲面自動設定プラグイン(PMX対応)");
         }
 
+        /// <summary>
+        /// Opens the window modeless, so the user keeps working in the editor while it is open.
+        /// </summary>
+        public override void Run(IPERunArgs args)
+        {
+            new MainForm(args).Show();
+        }
+
         public static void tmp(PEPlugin.Pmx.IPXBone[] bone, PEPlugin.Pmx.IPXBody[] body)
         {
             // Uses bone entries 1 to 4 and body entry 0, so the arrays must hold at least five

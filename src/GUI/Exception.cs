@@ -7,7 +7,7 @@ namespace PMDESurfaceEditor.GUI
 	/// Shows a message box whose caption includes a running counter, so repeated warnings can be
 	/// told apart.
 	/// </summary>
-	abstract class Exception
+	abstract class WarningMessage
 	{
 		static int count = 0;
 

@@ -1475,15 +1475,15 @@ namespace PMDESurfaceEditor.GUI
             // 
             // boneControl
             // 
-            this.boneControl.BonePos = PMDESurfaceEditor.AMPInitialize.BonePosProperty.None;
+            this.boneControl.BonePos = PMDESurfaceEditor.BonePosProperty.None;
             this.boneControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.boneControl.FrameBoneIndex = -1;
             this.boneControl.Location = new System.Drawing.Point(3, 3);
             this.boneControl.Name = "boneControl";
             this.boneControl.Size = new System.Drawing.Size(404, 414);
             this.boneControl.TabIndex = 0;
-            this.boneControl.WeightRate = PMDESurfaceEditor.AMPUpdate.WeightRateProperty.Dull;
-            this.boneControl.WeightType = PMDESurfaceEditor.AMPUpdate.WeightTypeProperty.BDEF2;
+            this.boneControl.WeightRate = PMDESurfaceEditor.WeightRateProperty.Dull;
+            this.boneControl.WeightType = PMDESurfaceEditor.WeightTypeProperty.BDEF2;
             // 
             // tabPage3
             // 

@@ -1406,14 +1406,14 @@ namespace PMDESurfaceEditor.GUI
             if (this.nowState != EditorState.RetryModel) { return; }
             if (isPmx)
             {
-                if (nswtBone.From >= 0 && nswtBone.To < retryPmx.Bone.Count)
+                if (nswtBone.From >= 0 && nswtBone.To >= 0 && nswtBone.To < retryPmx.Bone.Count)
                     nswtBone.UText = retryPmx.Bone[nswtBone.From].Name + " - " + retryPmx.Bone[nswtBone.To].Name;
                 else
                     nswtBone.UText = "-";
             }
             else
             {
-                if (nswtBone.From >= 0 && nswtBone.To < retryPmd.Bone.Count)
+                if (nswtBone.From >= 0 && nswtBone.To >= 0 && nswtBone.To < retryPmd.Bone.Count)
                     nswtBone.UText = retryPmd.Bone[nswtBone.From].Name + " - " + retryPmd.Bone[nswtBone.To].Name;
                 else
                     nswtBone.UText = "-";
@@ -1427,14 +1427,14 @@ namespace PMDESurfaceEditor.GUI
             if (this.nowState != EditorState.RetryModel) { return; }
             if (isPmx)
             {
-                if (nswtBody.From >= 0 && nswtBody.To < retryPmx.Body.Count)
+                if (nswtBody.From >= 0 && nswtBody.To >= 0 && nswtBody.To < retryPmx.Body.Count)
                     nswtBody.UText = retryPmx.Body[nswtBody.From].Name + " - " + retryPmx.Body[nswtBody.To].Name;
                 else
                     nswtBody.UText = "-";
             }
             else
             {
-                if (nswtBody.From >= 0 && nswtBody.To < retryPmd.Body.Count)
+                if (nswtBody.From >= 0 && nswtBody.To >= 0 && nswtBody.To < retryPmd.Body.Count)
                     nswtBody.UText = retryPmd.Body[nswtBody.From].Name + " - " + retryPmd.Body[nswtBody.To].Name;
                 else
                     nswtBody.UText = "-";
@@ -1448,14 +1448,14 @@ namespace PMDESurfaceEditor.GUI
             if (this.nowState != EditorState.RetryModel) { return; }
             if (isPmx)
             {
-                if (nswtJoint.From >= 0 && nswtJoint.To < retryPmx.Joint.Count)
+                if (nswtJoint.From >= 0 && nswtJoint.To >= 0 && nswtJoint.To < retryPmx.Joint.Count)
                     nswtJoint.UText = retryPmx.Joint[nswtJoint.From].Name + " - " + retryPmx.Joint[nswtJoint.To].Name;
                 else
                     nswtJoint.UText = "-";
             }
             else
             {
-                if (nswtJoint.From >= 0 && nswtJoint.To < retryPmd.Joint.Count)
+                if (nswtJoint.From >= 0 && nswtJoint.To >= 0 && nswtJoint.To < retryPmd.Joint.Count)
                     nswtJoint.UText = retryPmd.Joint[nswtJoint.From].Name + " - " + retryPmd.Joint[nswtJoint.To].Name;
                 else
                     nswtJoint.UText = "-";
@@ -1469,14 +1469,14 @@ namespace PMDESurfaceEditor.GUI
             if (this.nowState != EditorState.RetryModel) { return; }
             if (isPmx)
             {
-                if (nswtSideJoint.From >= 0 && nswtSideJoint.To < retryPmx.Joint.Count)
+                if (nswtSideJoint.From >= 0 && nswtSideJoint.To >= 0 && nswtSideJoint.To < retryPmx.Joint.Count)
                     nswtSideJoint.UText = retryPmx.Joint[nswtSideJoint.From].Name + " - " + retryPmx.Joint[nswtSideJoint.To].Name;
                 else
                     nswtSideJoint.UText = "-";
             }
             else
             {
-                if (nswtSideJoint.From >= 0 && nswtSideJoint.To < retryPmd.Joint.Count)
+                if (nswtSideJoint.From >= 0 && nswtSideJoint.To >= 0 && nswtSideJoint.To < retryPmd.Joint.Count)
                     nswtSideJoint.UText = retryPmd.Joint[nswtSideJoint.From].Name + " - " + retryPmd.Joint[nswtSideJoint.To].Name;
                 else
                     nswtSideJoint.UText = "-";
