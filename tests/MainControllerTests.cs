@@ -136,11 +136,13 @@ public class MainControllerTests
         Assert.Equal(new[] { 8, 6, 6, 3 }, new[] { retry.RmBoneCount, retry.RmBodyCount, retry.RmJointCount, retry.RmSideJointCount });
     }
 
-    [Fact]
-    public void NearestBonePositionsSitOnSelectedVertices()
+    [Theory]
+    [InlineData(BonePosProperty.Nearest)]
+    [InlineData(BonePosProperty.Optimal)]
+    public void AdjustedBonePositionsSitOnSelectedVertices(BonePosProperty bonePos)
     {
         var init = Read(true);
-        init.BonePos = BonePosProperty.Nearest;
+        init.BonePos = bonePos;
         Build(init);
 
         var m = editor.CurrentPmx;

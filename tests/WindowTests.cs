@@ -158,6 +158,67 @@ public class WindowTests
     }
 
     [Fact]
+    public void QuickReacquireRebuildsInPlaceOfTheLastBuild()
+    {
+        OnUiThread(f =>
+        {
+            ReadPmx();
+            Click("btnInit");
+            Control<NumericUpDown>("nudSplitC").Value = 4;
+            Click("mitemRetryNow");
+            var m = editor.CurrentPmx;
+            Assert.Equal(2 + 4 * 4, m.Bone.Count);
+            Assert.Equal(1 + 3 * 4, m.Body.Count);
+            Assert.Equal(3 * 4 * 2, m.Joint.Count);
+        });
+    }
+
+    void SetFile(string file)
+    {
+        typeof(MainForm).GetProperty("ExistFilepath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+    }
+
+    void Open(string what, string file)
+    {
+        try
+        {
+            typeof(MainForm).GetMethod("Open" + what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file });
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    [Fact]
+    public void PartsOfASettingsFileAreSavedAndOpenedAlone()
+    {
+        var file = Path.Combine(Path.GetTempPath(), "surface-" + Guid.NewGuid() + ".xml");
+        OnUiThread(f =>
+        {
+            Click("btnGetModel");
+            Click("btnInit");
+            SetFile(file);
+            Click("mitemFileSave");
+            var joints = Control<JointControl>("sideJointControl");
+            joints.SpringConst_Rotate = new V3(1f, 2f, 3f);
+            Click("mitemFPSSideJoint");
+            Control<NumericUpDown>("nudSplitC").Value = 3;
+
+            Click("mitemEditClearNotMain");
+            Assert.Equal(0f, joints.SpringConst_Rotate.Y);
+            Open("SideJoint", file);
+            Assert.Equal(2f, joints.SpringConst_Rotate.Y);
+            Assert.Equal(3, Control<NumericUpDown>("nudSplitC").Value);
+
+            // Anchors saved for a closed ellipse do not fit an open one.
+            Control<RadioButton>("radioSurfaceOpen").Checked = true;
+            Assert.Equal(AMPFileAdapter.INVALID_DATA_RELATION, Assert.ThrowsAny<Exception>(() => Open("Anchor", file)).Message);
+        });
+        File.Delete(file);
+    }
+
+    [Fact]
     public void SavingThenOpeningASettingsFileBringsTheSettingsBack()
     {
         var file = Path.Combine(Path.GetTempPath(), "surface-" + Guid.NewGuid() + ".xml");
@@ -169,7 +230,7 @@ public class WindowTests
             Control<JointControl>("jointControl").EnableAngleX = true;
             Control<JointControl>("jointControl").Limit_AngleLow_Ln = new V3(-60f, 0f, 0f);
             Click("btnInit");
-            typeof(MainForm).GetProperty("ExistFilepath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, file);
+            SetFile(file);
             Click("mitemFileSave");
             Assert.True(File.Exists(file));
 
@@ -177,7 +238,7 @@ public class WindowTests
             Assert.Equal(8, Control<NumericUpDown>("nudSplitC").Value);
             Assert.False(Control<JointControl>("jointControl").EnableAngleX);
 
-            typeof(MainForm).GetMethod("OpenAll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { file });
+            Open("All", file);
             Assert.Equal(5, Control<NumericUpDown>("nudSplitC").Value);
             Assert.Equal("裾", Control<TextBox>("textBoxHBone").Text);
             Assert.True(Control<JointControl>("jointControl").EnableAngleX);

@@ -30,8 +30,6 @@ namespace PEPlugin
     {
         protected IPEPluginOption m_option;
 
-        public IPEPluginOption Option { get { return m_option; } }
-
         public virtual void Run(IPERunArgs args)
         {
         }
