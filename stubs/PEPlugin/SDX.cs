@@ -45,10 +45,5 @@ namespace PEPlugin.SDX
         {
             return new V3(v.X / s, v.Y / s, v.Z / s);
         }
-
-        public override string ToString()
-        {
-            return "(" + X + ", " + Y + ", " + Z + ")";
-        }
     }
 }
