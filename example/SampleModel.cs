@@ -13,10 +13,10 @@ namespace Example
     /// </summary>
     public static class SampleModel
     {
-        public const int Around = 16;
-        public const int High = 5;
+        const int Around = 16;
+        const int High = 5;
 
-        public static V3 VertexPosition(int index)
+        static V3 VertexPosition(int index)
         {
             double a = 2 * Math.PI * (index % Around) / Around;
             return new V3((float)(4 * Math.Cos(a)), 10f - 1.5f * (index / Around), (float)(4 * Math.Sin(a)));

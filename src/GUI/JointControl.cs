@@ -154,7 +154,7 @@ namespace PMDESurfaceEditor.GUI
 			this.tableLayoutPanel.Dock = DockStyle.Fill;
 			this.tableLayoutPanel.AutoScroll = true;
 
-			this.AddLabelRow("X", "Y", "Z");
+			this.AddLabelRow();
 			this.nudMoveHigh = this.AddNudRow("移動制限 上限:");
 			this.nudMoveLow = this.AddNudRow("移動制限 下限:");
 			this.nudAngleHigh = this.AddNudRow("回転制限 上限(度):");
@@ -183,42 +183,44 @@ namespace PMDESurfaceEditor.GUI
 			this.ResumeLayout(false);
 		}
 
-		private Label AddCaption(string text)
+		/// <summary>
+		/// Adds a row with its caption and returns the row's index.
+		/// </summary>
+		private int AddCaption(string text)
 		{
 			int row = this.tableLayoutPanel.RowCount++;
 			this.tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 24F));
-			Label label = new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Right };
-			this.tableLayoutPanel.Controls.Add(label, 0, row);
-			return label;
+			this.tableLayoutPanel.Controls.Add(new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Right }, 0, row);
+			return row;
 		}
-		private void AddLabelRow(params string[] axes)
+		private void AddLabelRow()
 		{
-			this.AddCaption("");
+			int row = this.AddCaption("");
 			for (int i = 0; i < 3; i++) {
-				this.tableLayoutPanel.Controls.Add(new Label { Text = axes[i], AutoSize = true, Anchor = AnchorStyles.None }, i + 1, this.tableLayoutPanel.RowCount - 1);
+				this.tableLayoutPanel.Controls.Add(new Label { Text = "XYZ".Substring(i, 1), AutoSize = true, Anchor = AnchorStyles.None }, i + 1, row);
 			}
 		}
 		private NumericUpDown[] AddNudRow(string caption)
 		{
-			this.AddCaption(caption);
+			int row = this.AddCaption(caption);
 			NumericUpDown[] nud = new NumericUpDown[3];
 			for (int i = 0; i < 3; i++) {
 				nud[i] = new NumericUpDown {
 					DecimalPlaces = 4, Increment = 0.1M, Minimum = -10000, Maximum = 10000,
 					Dock = DockStyle.Fill, TextAlign = HorizontalAlignment.Right
 				};
-				this.tableLayoutPanel.Controls.Add(nud[i], i + 1, this.tableLayoutPanel.RowCount - 1);
+				this.tableLayoutPanel.Controls.Add(nud[i], i + 1, row);
 			}
 			return nud;
 		}
 		private CheckBox[] AddCheckRow(string caption)
 		{
-			this.AddCaption(caption);
+			int row = this.AddCaption(caption);
 			CheckBox[] cb = new CheckBox[3];
 			for (int i = 0; i < 3; i++) {
 				cb[i] = new CheckBox { Text = "XYZ".Substring(i, 1), AutoSize = true, Anchor = AnchorStyles.Left };
 				cb[i].CheckedChanged += new EventHandler(this.cbLn_CheckedChanged);
-				this.tableLayoutPanel.Controls.Add(cb[i], i + 1, this.tableLayoutPanel.RowCount - 1);
+				this.tableLayoutPanel.Controls.Add(cb[i], i + 1, row);
 			}
 			return cb;
 		}
