@@ -148,8 +148,8 @@ namespace PMDESurfaceEditor
 		{
 			for (int i = 0; i < nrow - 1; i++) {
 				// With 5 bone rows there are 4 body rows, so div = 0, 1/3, 2/3, 1. With nrow = 2,
-				// this divides zero by zero and div is NaN.
-				float div = (float)i / (float)(nrow - 2); // divisor
+				// the one body row takes the base values (div = 0).
+				float div = nrow > 2 ? (float)i / (float)(nrow - 2) : 0f; // divisor
 				float rem = 1f - div; // remainder
 				SDX.V3 m;
 
@@ -282,7 +282,7 @@ namespace PMDESurfaceEditor
 			// Side joints use the same row blend as the main joints, but only on rows where they
 			// are enabled.
 			for (int i = 0; i < nrow - 1; i++) {
-				float div = (float)i / (float)(nrow - 2); // divisor
+				float div = nrow > 2 ? (float)i / (float)(nrow - 2) : 0f; // divisor
 				float rem = 1f - div; // remainder
 				SDX.V3 m;
 

@@ -94,10 +94,8 @@ namespace PMDESurfaceEditor
                     Vector3 rowDir = Vector3.Normalize(Vector3.Subtract((V3)bonePos[i < nRow - 1 ? i + 1 : nRow - 1, j], (V3)bonePos[i > 0 ? i - 1 : 0, j]));
                     Vector3 normal = Vector3.Normalize(Vector3.Cross(rowDir, clmDir));
                     IPEVector3 optimal = vertexPos[0];
-                    // The starting score is measured from the origin with weight 10, while the
-                    // loop scores offsets from the bone with weight 3, so the first vertex is
-                    // compared on a different scale.
-                    float scoreMin = Vector3.Dot(normal, (V3)optimal) + 10f * new Vector2(Vector3.Dot(clmDir, (V3)optimal), Vector3.Dot(rowDir, (V3)optimal)).Length();
+                    // The loop scores every vertex, the first one included.
+                    float scoreMin = float.MaxValue;
                     float score;
                     Vector3 dif;
                     foreach (IPEVector3 pos in vertexPos)
@@ -289,9 +287,8 @@ namespace PMDESurfaceEditor
                 IAdapterVertex v = vertex[idx];
                 int itrRowIdx = 0;
                 int itrClmIdx = 0;
-                // The start distance is to bone [0, 0] itself, not a body midpoint, so the loop
-                // only moves away from [0, 0] when a midpoint is nearer.
-                float dstMin = Vector3.Distance((V3)bone[0, 0].Position, (V3)v.Position);
+                // Every body midpoint is measured, [0, 0] included.
+                float dstMin = float.MaxValue;
                 float dstTemp;
                 for (int i = 0; i < nRow - 1; i++)
                 {
@@ -334,7 +331,7 @@ namespace PMDESurfaceEditor
                 V3 v = new V3(vertex[idx].Position);
                 int itrRowIdx = 0;
                 int itrClmIdx = 0;
-                float dstMin = Vector3.Distance((V3)bone[0, 0].Position, v);
+                float dstMin = float.MaxValue;
                 float dstTemp;
                 for (int i = 0; i < nRow - 1; i++)
                 {

@@ -33,7 +33,7 @@ namespace PMDESurfaceEditor
             {
                 v = vertex[gIndex];
                 nearGindex = 0;
-                minDist = SlimDX.Vector3.Distance((PEPlugin.SDX.V3)bone[0, 0].Position, (PEPlugin.SDX.V3)v.Position);
+                minDist = float.MaxValue;
                 // Compares each vertex against the midpoint of each segment between consecutive
                 // bones. On a tie the earlier segment is kept, because the test is strict.
                 for (i = 0; i < nRow - 1; i++) // 最近接頂点を探す

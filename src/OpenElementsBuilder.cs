@@ -97,7 +97,7 @@ namespace PMDESurfaceEditor
                     SlimDX.Vector3 vec2 = SlimDX.Vector3.Normalize((SlimDX.Vector3)(PEPlugin.SDX.V3)bonePos[i < nrow - 1 ? i + 1 : nrow - 1, j] - (SlimDX.Vector3)(PEPlugin.SDX.V3)bonePos[i > 0 ? i - 1 : 0, j]);
                     SlimDX.Vector3 normal = SlimDX.Vector3.Normalize(SlimDX.Vector3.Cross(vec2, vec1));
                     nearPos = vertexPos[0];
-                    minDist = SlimDX.Vector3.Dot(normal, (PEPlugin.SDX.V3)nearPos) + 3 * (new SlimDX.Vector2(SlimDX.Vector3.Dot(vec1, (PEPlugin.SDX.V3)nearPos), SlimDX.Vector3.Dot(vec2, (PEPlugin.SDX.V3)nearPos))).Length();
+                    minDist = float.MaxValue;
                     SlimDX.Vector3 vec;
                     foreach (PEPlugin.Pmd.IPEVector3 v in vertexPos)
                     {
@@ -280,7 +280,7 @@ namespace PMDESurfaceEditor
             {
                 IAdapterVertex v = vertex[gIndex];
                 nearRow = 0; nearClm = 0;
-                minDist = SlimDX.Vector3.Distance((PEPlugin.SDX.V3)bone[0, 0].Position, (PEPlugin.SDX.V3)v.Position);
+                minDist = float.MaxValue;
                 // The nearest bone is found by segment midpoint over the whole grid. The chosen
                 // bone is the upper end of that segment.
                 for (i = 0; i < nRow - 1; i++) // 最近接頂点を探す
@@ -337,7 +337,7 @@ namespace PMDESurfaceEditor
             {
                 IAdapterVertex v = vertex[gIndex];
                 nearRow = 0; nearClm = 0;
-                minDist = SlimDX.Vector3.Distance((PEPlugin.SDX.V3)bone[0, 0].Position, (PEPlugin.SDX.V3)v.Position);
+                minDist = float.MaxValue;
                 for (i = 0; i < nRow - 1; i++) // 最近接頂点を探す
                 {
                     for (j = 0; j < nClm; j++)

@@ -242,9 +242,8 @@ namespace PMDESurfaceEditor
             {
                 // t runs from 0 at the top body row to 1 at the bottom, blending the base settings
                 // into the end settings. With nrow 5, rows 0 to 3 give t of 0, 1/3, 2/3 and 1.
-                // When nrow is 2 the divisor is 0, so t becomes NaN, because 0/0 in float math
-                // does not throw.
-                var t = (float)rowcnt / (this.nrow - 2); // [0,1]
+                // When nrow is 2 the one body row takes the base settings (t = 0).
+                var t = this.nrow > 2 ? (float)rowcnt / (this.nrow - 2) : 0f; // [0,1]
                 var tt = 1.0f - t;
 
                 for (int clmcnt = 0; clmcnt < this.nclm; ++clmcnt)
@@ -340,7 +339,7 @@ namespace PMDESurfaceEditor
             // update side joint info.
             for (int rowcnt = 0; rowcnt < this.nrow - 1; ++rowcnt)
             {
-                var t = (float)rowcnt / (this.nrow - 2); // [0,1]
+                var t = this.nrow > 2 ? (float)rowcnt / (this.nrow - 2) : 0f; // [0,1]
                 var tt = 1.0f - t;
 
                 // Only rows with side joints enabled are given new limits; the same t blend as for

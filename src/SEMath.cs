@@ -102,9 +102,9 @@ public abstract class SEMath {
 		var thx = (p <= -1)? (float) - Math.PI / 2 : ((p >= 1)? (float) Math.PI / 2 : (float) Math.Asin(p));
 
 		// ωx / cosθx = ωy / cosθy
-		var thy = (p > 0.999f)? (float) Math.Atan2(     -v1.Z,        v1.X) :
+		var thy = (Math.Abs(p) > 0.999f)? (float) Math.Atan2(     -v1.Z,        v1.X) :
 							   (float) Math.Atan2( v3.X,        v3.Z);
-		var thz = (p > 0.999f)? 0f : (float) Math.Atan2(-v1.Y,        v2.Y);
+		var thz = (Math.Abs(p) > 0.999f)? 0f : (float) Math.Atan2(-v1.Y,        v2.Y);
 		return new Vector3(thx, thy, thz);
 	}
 

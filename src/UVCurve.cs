@@ -142,20 +142,18 @@ namespace PMDESurfaceEditor
 			d = new float[n - 1];
 
 			int i;
-			float div, half;
+			float div;
 			double[] temp = new double[n];
 			double sum;
 
 			div = 1f / (n - 1);
-			half = div / 2f;
 
 			p[0] = curve.GetPosition(0f);
 
-			// Points after the first are sampled at the midpoints of each interval. With n = 5,
-			// div = 0.25, the samples are at 0, 0.125, 0.375, 0.625 and 0.875, so the curve's end
-			// at t = 1 is never sampled.
+			// The samples are evenly spaced in t. With n = 5, div = 0.25, they are at 0, 0.25,
+			// 0.5, 0.75 and 1, so the last one is the curve's end.
 			for (i = 1; i < n; i++)
-				p[i] = curve.GetPosition(div * i - half);
+				p[i] = curve.GetPosition(div * i);
 
 			temp[0] = 0;
 

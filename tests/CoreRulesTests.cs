@@ -94,6 +94,40 @@ public class CoreRulesTests
     }
 
     [Fact]
+    public void OptimalBonePositionsAreFoundAwayFromTheOrigin()
+    {
+        // A ring of four columns in two rows, far out along -X, with a vertex on every bone.
+        var ring = new[] { new V3(1, 0, 0), new V3(0, 0, 1), new V3(-1, 0, 0), new V3(0, 0, -1) };
+        var bones = new IPEVector3[2, 4];
+        var vertices = new List<IPEVector3>();
+        for (int r = 0; r < 2; r++)
+            for (int c = 0; c < 4; c++)
+                vertices.Add(bones[r, c] = new V3(ring[c].X - 100f, -r, ring[c].Z));
+        foreach (IElementsBuilder builder in new IElementsBuilder[] { new CloseElementsBuilder(), new OpenElementsBuilder() })
+        {
+            var result = builder.GetOptimalBonePos(bones, vertices.ToArray());
+            foreach (int k in new[] { 0, 1, 2, 3 })
+            {
+                Assert.True(Vector3.Distance((V3)bones[0, k], (V3)result[0, k]) < 1e-5f, builder + " moves bone " + k);
+            }
+        }
+    }
+
+    [Fact]
+    public void EulerAnglesKeepTheYawAtBothPoles()
+    {
+        // A yaw of 30 degrees, then a pitch of +90 or -90: the frame's third axis points along -Y or +Y.
+        float yaw = (float)Math.PI / 6, s = (float)Math.Sin(yaw), c = (float)Math.Cos(yaw);
+        foreach (float pitch in new[] { 1f, -1f })
+        {
+            var angles = SEMath.Matrix2Euler(new Vector3(c, 0, -s), new Vector3(pitch * s, 0, pitch * c), new Vector3(0, -pitch, 0));
+            Assert.Equal(pitch * (float)Math.PI / 2, angles.X, 4);
+            Assert.Equal(yaw, angles.Y, 4);
+            Assert.Equal(0f, angles.Z, 4);
+        }
+    }
+
+    [Fact]
     public void AnchorsAreEditedAsJointsInTheEditorAndMirrored()
     {
         var editor = SampleModel.NewEditor();

@@ -191,6 +191,30 @@ public class MainControllerTests
         Assert.All(m.Body.Skip(1), b => Assert.Equal(2f, b.Mass));
     }
 
+    [Theory]
+    [InlineData(8)]
+    [InlineData(2)]
+    public void TwoBoneRowsGiveTheOneBodyRowTheBaseSettings(int columns)
+    {
+        var init = Read(true, columns);
+        init.NumberRow = 2;
+        var update = MainController.GetDefaultUpdateProp();
+        update.BaseBody.Mass = 2f;
+        update.BaseLnBody.Mass = 5f;
+        update.BodyLerp.Mass = true;
+        update.BaseJoint.Limit_MoveHigh = new SlimDX.Vector3(1f, 0f, 0f);
+        update.JointLerp.MoveX = true;
+        update.BaseSideJoint.SpringConst_Move = new SlimDX.Vector3(3f, 0f, 0f);
+        update.SideJointLerp.SpringMoveX = true;
+        Build(init, update);
+
+        var m = editor.CurrentPmx;
+        Assert.Equal(2 + 2 * columns, m.Bone.Count);
+        Assert.All(m.Body.Skip(1), b => Assert.Equal(2f, b.Mass));
+        Assert.Equal(1f, m.Joint[0].Limit_MoveHigh.X);
+        Assert.Equal(3f, m.Joint[columns].SpringConst_Move.X);
+    }
+
     [Fact]
     public void RetryModelRemovesExactlyWhatTheLastBuildAdded()
     {

@@ -142,6 +142,12 @@ public class WindowTests
             Click("btnInit");
             Control<RadioButton>("radioRPmx").Checked = true;
             Click("btnRetryBegin");
+            // A start set while the range is still empty names nothing and removes nothing.
+            var bodies = Control<NudSetWithText>("nswtBody");
+            bodies.From = 3;
+            Assert.Equal("-", bodies.UText);
+            var range = (PMDESurfaceEditor.AMPRetry)typeof(MainForm).GetProperty("RetryProperties", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.Equal(0, range.RmBodyCount);
             Click("btnRetryIndexModel");
             var bones = Control<NudSetWithText>("nswtBone");
             Assert.Equal("スカート_0_0 - スカート_3_7", bones.UText);

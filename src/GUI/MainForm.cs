@@ -847,7 +847,7 @@ namespace PMDESurfaceEditor.GUI
         /// <summary>
         /// Converts between the inclusive From..To ranges on screen and offset plus count. For
         /// example, From 3 and To 7 give offset 3 and count 5, and the setter turns offset 3 and
-        /// count 5 back into To 7. From 0 and To -1 give count 0.
+        /// count 5 back into To 7. To -1 gives count 0, whatever From is.
         /// </summary>
         private AMPRetry RetryProperties
         {
@@ -856,13 +856,13 @@ namespace PMDESurfaceEditor.GUI
                 return new AMPRetry()
                 {
                     RmBoneOffset = nswtBone.From,
-                    RmBoneCount = nswtBone.To < -1 ? 0 : nswtBone.To - nswtBone.From + 1,
+                    RmBoneCount = nswtBone.To < 0 ? 0 : nswtBone.To - nswtBone.From + 1,
                     RmBodyOffset = nswtBody.From,
-                    RmBodyCount = nswtBody.To < -1 ? 0 : nswtBody.To - nswtBody.From + 1,
+                    RmBodyCount = nswtBody.To < 0 ? 0 : nswtBody.To - nswtBody.From + 1,
                     RmJointOffset = nswtJoint.From,
-                    RmJointCount = nswtJoint.To < -1 ? 0 : nswtJoint.To - nswtJoint.From + 1,
+                    RmJointCount = nswtJoint.To < 0 ? 0 : nswtJoint.To - nswtJoint.From + 1,
                     RmSideJointOffset = nswtSideJoint.From,
-                    RmSideJointCount = nswtSideJoint.To < -1 ? 0 : nswtSideJoint.To - nswtSideJoint.From + 1
+                    RmSideJointCount = nswtSideJoint.To < 0 ? 0 : nswtSideJoint.To - nswtSideJoint.From + 1
                 };
             }
             set
