@@ -149,9 +149,9 @@ namespace PMDESurfaceEditor
 			for (int i = 0; i < nrow - 1; i++) {
 				// With 5 bone rows there are 4 body rows, so div = 0, 1/3, 2/3, 1. With nrow = 2,
 				// the one body row takes the base values (div = 0).
-				float div = nrow > 2 ? (float)i / (float)(nrow - 2) : 0f; // divisor
+				float div = nrow > 2 ? (float)i / (nrow - 2) : 0f; // divisor
 				float rem = 1f - div; // remainder
-				SDX.V3 m;
+				SlimDX.Vector3 m;
 
 				for (int j = 0; j < nclm; j++) {
 					// When the MultPlus flag is set, the X and Y sizes scale the size derived from
@@ -209,72 +209,72 @@ namespace PMDESurfaceEditor
 
 					ibody[i, j].Mode = update.BaseBody.Mode;
 
-					m = (SDX.V3)update.BaseJoint.Limit_MoveHigh;
+					m = update.BaseJoint.Limit_MoveHigh;
 					ijoint[i, j].Limit_MoveHigh = new SDX.V3
-						(update.JointLerp.MoveX ? rem * m.X + div * ((SDX.V3)update.BaseLnJoint.Limit_MoveHigh).X : m.X,
-						update.JointLerp.MoveY ? rem * m.Y + div * ((SDX.V3)update.BaseLnJoint.Limit_MoveHigh).Y : m.Y,
-						update.JointLerp.MoveZ ? rem * m.Z + div * ((SDX.V3)update.BaseLnJoint.Limit_MoveHigh).Z : m.Z);
+						(update.JointLerp.MoveX ? rem * m.X + div * update.BaseLnJoint.Limit_MoveHigh.X : m.X,
+						update.JointLerp.MoveY ? rem * m.Y + div * update.BaseLnJoint.Limit_MoveHigh.Y : m.Y,
+						update.JointLerp.MoveZ ? rem * m.Z + div * update.BaseLnJoint.Limit_MoveHigh.Z : m.Z);
 
-					m = (SDX.V3)update.BaseJoint.Limit_MoveLow;
+					m = update.BaseJoint.Limit_MoveLow;
 					ijoint[i, j].Limit_MoveLow = new SDX.V3
-						(update.JointLerp.MoveX ? rem * m.X + div * ((SDX.V3)update.BaseLnJoint.Limit_MoveLow).X : m.X,
-						update.JointLerp.MoveY ? rem * m.Y + div * ((SDX.V3)update.BaseLnJoint.Limit_MoveLow).Y : m.Y,
-						update.JointLerp.MoveZ ? rem * m.Z + div * ((SDX.V3)update.BaseLnJoint.Limit_MoveLow).Z : m.Z);
+						(update.JointLerp.MoveX ? rem * m.X + div * update.BaseLnJoint.Limit_MoveLow.X : m.X,
+						update.JointLerp.MoveY ? rem * m.Y + div * update.BaseLnJoint.Limit_MoveLow.Y : m.Y,
+						update.JointLerp.MoveZ ? rem * m.Z + div * update.BaseLnJoint.Limit_MoveLow.Z : m.Z);
 
-					m = (SDX.V3)update.BaseJoint.Limit_AngleHigh;
+					m = update.BaseJoint.Limit_AngleHigh;
 					// Angle limits are entered in degrees and stored in radians; the conversion is
 					// applied before blending.
 					ijoint[i, j].Limit_AngleHigh = new SDX.V3
 						(update.JointLerp.AngleX
-							? rem * (m.X * (float)(Math.PI / 180f))
-							  + div * (((SDX.V3)update.BaseLnJoint.Limit_AngleHigh).X * (float)(Math.PI / 180f))
-							: m.X * (float)(Math.PI / 180f),
+							? rem * (m.X * SEMath.DEG2RAD)
+							  + div * (update.BaseLnJoint.Limit_AngleHigh.X * SEMath.DEG2RAD)
+							: m.X * SEMath.DEG2RAD,
 						update.JointLerp.AngleY
-							? rem * (m.Y * (float)(Math.PI / 180f))
-							  + div * (((SDX.V3)update.BaseLnJoint.Limit_AngleHigh).Y * (float)(Math.PI / 180f))
-							: m.Y * (float)(Math.PI / 180f),
+							? rem * (m.Y * SEMath.DEG2RAD)
+							  + div * (update.BaseLnJoint.Limit_AngleHigh.Y * SEMath.DEG2RAD)
+							: m.Y * SEMath.DEG2RAD,
 						update.JointLerp.AngleZ
-							? rem * (m.Z * (float)(Math.PI / 180f))
-							  + div * (((SDX.V3)update.BaseLnJoint.Limit_AngleHigh).Z * (float)(Math.PI / 180f))
-							: m.Z * (float)(Math.PI / 180f));
+							? rem * (m.Z * SEMath.DEG2RAD)
+							  + div * (update.BaseLnJoint.Limit_AngleHigh.Z * SEMath.DEG2RAD)
+							: m.Z * SEMath.DEG2RAD);
 
-					m = (SDX.V3)update.BaseJoint.Limit_AngleLow;
+					m = update.BaseJoint.Limit_AngleLow;
 					ijoint[i, j].Limit_AngleLow = new SDX.V3
 						(update.JointLerp.AngleX
-							? rem * (m.X * (float)(Math.PI / 180f))
-							  + div * (((SDX.V3)update.BaseLnJoint.Limit_AngleLow).X * (float)(Math.PI / 180f))
-							: (m.X * (float)(Math.PI / 180f)),
+							? rem * (m.X * SEMath.DEG2RAD)
+							  + div * (update.BaseLnJoint.Limit_AngleLow.X * SEMath.DEG2RAD)
+							: (m.X * SEMath.DEG2RAD),
 						update.JointLerp.AngleY
-							? rem * (m.Y * (float)(Math.PI / 180f))
-							  + div * (((SDX.V3)update.BaseLnJoint.Limit_AngleLow).Y * (float)(Math.PI / 180f))
-							: (m.Y * (float)(Math.PI / 180f)),
+							? rem * (m.Y * SEMath.DEG2RAD)
+							  + div * (update.BaseLnJoint.Limit_AngleLow.Y * SEMath.DEG2RAD)
+							: (m.Y * SEMath.DEG2RAD),
 						update.JointLerp.AngleZ
-							? rem * (m.Z * (float)(Math.PI / 180f))
-							  + div * (((SDX.V3)update.BaseLnJoint.Limit_AngleLow).Z * (float)(Math.PI / 180f))
-							: (m.Z * (float)(Math.PI / 180f)));
+							? rem * (m.Z * SEMath.DEG2RAD)
+							  + div * (update.BaseLnJoint.Limit_AngleLow.Z * SEMath.DEG2RAD)
+							: (m.Z * SEMath.DEG2RAD));
 
-					m = (SDX.V3)update.BaseJoint.SpringConst_Move;
+					m = update.BaseJoint.SpringConst_Move;
 					ijoint[i, j].SpringConst_Move = new SDX.V3
 						(update.JointLerp.SpringMoveX
-							? rem * m.X + div * ((SDX.V3)update.BaseLnJoint.SpringConst_Move).X
+							? rem * m.X + div * update.BaseLnJoint.SpringConst_Move.X
 							: m.X,
 						update.JointLerp.SpringMoveY
-							? rem * m.Y + div * ((SDX.V3)update.BaseLnJoint.SpringConst_Move).Y
+							? rem * m.Y + div * update.BaseLnJoint.SpringConst_Move.Y
 							: m.Y,
 						update.JointLerp.SpringMoveZ
-							? rem * m.Z + div * ((SDX.V3)update.BaseLnJoint.SpringConst_Move).Z
+							? rem * m.Z + div * update.BaseLnJoint.SpringConst_Move.Z
 							: m.Z);
 
-					m = (SDX.V3)update.BaseJoint.SpringConst_Rotate;
+					m = update.BaseJoint.SpringConst_Rotate;
 					ijoint[i, j].SpringConst_Rotate = new SDX.V3
 						(update.JointLerp.SpringRotX
-							? rem * m.X + div * ((SDX.V3)update.BaseLnJoint.SpringConst_Rotate).X
+							? rem * m.X + div * update.BaseLnJoint.SpringConst_Rotate.X
 							: m.X,
 						update.JointLerp.SpringRotY
-							? rem * m.Y + div * ((SDX.V3)update.BaseLnJoint.SpringConst_Rotate).Y
+							? rem * m.Y + div * update.BaseLnJoint.SpringConst_Rotate.Y
 							: m.Y,
 						update.JointLerp.SpringRotZ
-							? rem * m.Z + div * ((SDX.V3)update.BaseLnJoint.SpringConst_Rotate).Z
+							? rem * m.Z + div * update.BaseLnJoint.SpringConst_Rotate.Z
 							: m.Z);
 				}
 			}
@@ -282,88 +282,88 @@ namespace PMDESurfaceEditor
 			// Side joints use the same row blend as the main joints, but only on rows where they
 			// are enabled.
 			for (int i = 0; i < nrow - 1; i++) {
-				float div = nrow > 2 ? (float)i / (float)(nrow - 2) : 0f; // divisor
+				float div = nrow > 2 ? (float)i / (nrow - 2) : 0f; // divisor
 				float rem = 1f - div; // remainder
-				SDX.V3 m;
+				SlimDX.Vector3 m;
 
 				if (init.EnableSideJoint[i]) {
 					for (int j = 0; j < nsjclm; j++) {
-						m = (SDX.V3)update.BaseSideJoint.Limit_MoveHigh;
+						m = update.BaseSideJoint.Limit_MoveHigh;
 						isideJoint[i, j].Limit_MoveHigh = new SDX.V3
 							(update.SideJointLerp.MoveX
-								? rem * m.X + div * ((SDX.V3)update.BaseLnSideJoint.Limit_MoveHigh).X
+								? rem * m.X + div * update.BaseLnSideJoint.Limit_MoveHigh.X
 								: m.X,
 							update.SideJointLerp.MoveY
-								? rem * m.Y + div * ((SDX.V3)update.BaseLnSideJoint.Limit_MoveHigh).Y
+								? rem * m.Y + div * update.BaseLnSideJoint.Limit_MoveHigh.Y
 								: m.Y,
 							update.SideJointLerp.MoveZ
-								? rem * m.Z + div * ((SDX.V3)update.BaseLnSideJoint.Limit_MoveHigh).Z
+								? rem * m.Z + div * update.BaseLnSideJoint.Limit_MoveHigh.Z
 								: m.Z);
 
-						m = (SDX.V3)update.BaseSideJoint.Limit_MoveLow;
+						m = update.BaseSideJoint.Limit_MoveLow;
 						isideJoint[i, j].Limit_MoveLow = new SDX.V3
 							(update.SideJointLerp.MoveX
-								? rem * m.X + div * ((SDX.V3)update.BaseLnSideJoint.Limit_MoveLow).X
+								? rem * m.X + div * update.BaseLnSideJoint.Limit_MoveLow.X
 								: m.X,
 							update.SideJointLerp.MoveY
-								? rem * m.Y + div * ((SDX.V3)update.BaseLnSideJoint.Limit_MoveLow).Y
+								? rem * m.Y + div * update.BaseLnSideJoint.Limit_MoveLow.Y
 								: m.Y,
 							update.SideJointLerp.MoveZ
-								? rem * m.Z + div * ((SDX.V3)update.BaseLnSideJoint.Limit_MoveLow).Z
+								? rem * m.Z + div * update.BaseLnSideJoint.Limit_MoveLow.Z
 								: m.Z);
 
-						m = (SDX.V3)update.BaseSideJoint.Limit_AngleHigh;
+						m = update.BaseSideJoint.Limit_AngleHigh;
 						isideJoint[i, j].Limit_AngleHigh = new SDX.V3
 							(update.SideJointLerp.AngleX
-								? rem * (m.X * (float)(Math.PI / 180f))
-								  + div * (((SDX.V3)update.BaseLnSideJoint.Limit_AngleHigh).X * (float)(Math.PI / 180f))
-								: m.X * (float)(Math.PI / 180f),
+								? rem * (m.X * SEMath.DEG2RAD)
+								  + div * (update.BaseLnSideJoint.Limit_AngleHigh.X * SEMath.DEG2RAD)
+								: m.X * SEMath.DEG2RAD,
 							update.SideJointLerp.AngleY
-								? rem * (m.Y * (float)(Math.PI / 180f))
-								  + div * (((SDX.V3)update.BaseLnSideJoint.Limit_AngleHigh).Y * (float)(Math.PI / 180f))
-								: m.Y * (float)(Math.PI / 180f),
+								? rem * (m.Y * SEMath.DEG2RAD)
+								  + div * (update.BaseLnSideJoint.Limit_AngleHigh.Y * SEMath.DEG2RAD)
+								: m.Y * SEMath.DEG2RAD,
 							update.SideJointLerp.AngleZ
-								? rem * (m.Z * (float)(Math.PI / 180f))
-								  + div * (((SDX.V3)update.BaseLnSideJoint.Limit_AngleHigh).Z * (float)(Math.PI / 180f))
-								: m.Z * (float)(Math.PI / 180f));
+								? rem * (m.Z * SEMath.DEG2RAD)
+								  + div * (update.BaseLnSideJoint.Limit_AngleHigh.Z * SEMath.DEG2RAD)
+								: m.Z * SEMath.DEG2RAD);
 
-						m = (SDX.V3)update.BaseSideJoint.Limit_AngleLow;
+						m = update.BaseSideJoint.Limit_AngleLow;
 						isideJoint[i, j].Limit_AngleLow = new SDX.V3
 							(update.SideJointLerp.AngleX
-								? rem * (m.X * (float)(Math.PI / 180f))
-								  + div * (((SDX.V3)update.BaseLnSideJoint.Limit_AngleLow).X * (float)(Math.PI / 180f))
-								: m.X * (float)(Math.PI / 180f),
+								? rem * (m.X * SEMath.DEG2RAD)
+								  + div * (update.BaseLnSideJoint.Limit_AngleLow.X * SEMath.DEG2RAD)
+								: m.X * SEMath.DEG2RAD,
 							update.SideJointLerp.AngleY
-								? rem * (m.Y * (float)(Math.PI / 180f))
-								  + div * (((SDX.V3)update.BaseLnSideJoint.Limit_AngleLow).Y * (float)(Math.PI / 180f))
-								: m.Y * (float)(Math.PI / 180f),
+								? rem * (m.Y * SEMath.DEG2RAD)
+								  + div * (update.BaseLnSideJoint.Limit_AngleLow.Y * SEMath.DEG2RAD)
+								: m.Y * SEMath.DEG2RAD,
 							update.SideJointLerp.AngleZ
-								? rem * (m.Z * (float)(Math.PI / 180f))
-								  + div * (((SDX.V3)update.BaseLnSideJoint.Limit_AngleLow).Z * (float)(Math.PI / 180f))
-								: m.Z * (float)(Math.PI / 180f));
+								? rem * (m.Z * SEMath.DEG2RAD)
+								  + div * (update.BaseLnSideJoint.Limit_AngleLow.Z * SEMath.DEG2RAD)
+								: m.Z * SEMath.DEG2RAD);
 
-						m = (SDX.V3)update.BaseSideJoint.SpringConst_Move;
+						m = update.BaseSideJoint.SpringConst_Move;
 						isideJoint[i, j].SpringConst_Move = new SDX.V3
 							(update.SideJointLerp.SpringMoveX
-								? rem * m.X + div * ((SDX.V3)update.BaseLnSideJoint.SpringConst_Move).X
+								? rem * m.X + div * update.BaseLnSideJoint.SpringConst_Move.X
 								: m.X,
 							update.SideJointLerp.SpringMoveY
-								? rem * m.Y + div * ((SDX.V3)update.BaseLnSideJoint.SpringConst_Move).Y
+								? rem * m.Y + div * update.BaseLnSideJoint.SpringConst_Move.Y
 								: m.Y,
 							update.SideJointLerp.SpringMoveZ
-								? rem * m.Z + div * ((SDX.V3)update.BaseLnSideJoint.SpringConst_Move).Z
+								? rem * m.Z + div * update.BaseLnSideJoint.SpringConst_Move.Z
 								: m.Z);
 
-						m = (SDX.V3)update.BaseSideJoint.SpringConst_Rotate;
+						m = update.BaseSideJoint.SpringConst_Rotate;
 						isideJoint[i, j].SpringConst_Rotate = new SDX.V3
 							(update.SideJointLerp.SpringRotX
-								? rem * m.X + div * ((SDX.V3)update.BaseLnSideJoint.SpringConst_Rotate).X
+								? rem * m.X + div * update.BaseLnSideJoint.SpringConst_Rotate.X
 								: m.X,
 							update.SideJointLerp.SpringRotY
-								? rem * m.Y + div * ((SDX.V3)update.BaseLnSideJoint.SpringConst_Rotate).Y
+								? rem * m.Y + div * update.BaseLnSideJoint.SpringConst_Rotate.Y
 								: m.Y,
 							update.SideJointLerp.SpringRotZ
-								? rem * m.Z + div * ((SDX.V3)update.BaseLnSideJoint.SpringConst_Rotate).Z
+								? rem * m.Z + div * update.BaseLnSideJoint.SpringConst_Rotate.Z
 								: m.Z);
 					}
 				}

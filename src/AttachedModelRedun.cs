@@ -296,18 +296,18 @@ namespace PMDESurfaceEditor
                     
                     // Joint settings are read from the same update for every cell, so every column
                     // in a row gets the same values.
-                    var baseMoveHigh   = (V3)update.BaseJoint.Limit_MoveHigh; // [mm]
-                    var lnMoveHigh     = (V3)update.BaseLnJoint.Limit_MoveHigh;
-                    var baseMoveLow    = (V3)update.BaseJoint.Limit_MoveLow;
-                    var lnMoveLow      = (V3)update.BaseLnJoint.Limit_MoveLow;
-                    var baseAngleHigh  = (V3)update.BaseJoint.Limit_AngleHigh; // [degree]
-                    var lnAngleHigh    = (V3)update.BaseLnJoint.Limit_AngleHigh;
-                    var baseAngleLow   = (V3)update.BaseJoint.Limit_AngleLow;
-                    var lnAngleLow     = (V3)update.BaseLnJoint.Limit_AngleLow;
-                    var baseSpringMove = (V3)update.BaseJoint.SpringConst_Move; // [(N/mm)]
-                    var lnSpringMove   = (V3)update.BaseLnJoint.SpringConst_Move;
-                    var baseSpringRot  = (V3)update.BaseJoint.SpringConst_Rotate; // [(N/rad)]
-                    var lnSpringRot    = (V3)update.BaseLnJoint.SpringConst_Rotate;
+                    var baseMoveHigh   = update.BaseJoint.Limit_MoveHigh; // [mm]
+                    var lnMoveHigh     = update.BaseLnJoint.Limit_MoveHigh;
+                    var baseMoveLow    = update.BaseJoint.Limit_MoveLow;
+                    var lnMoveLow      = update.BaseLnJoint.Limit_MoveLow;
+                    var baseAngleHigh  = update.BaseJoint.Limit_AngleHigh; // [degree]
+                    var lnAngleHigh    = update.BaseLnJoint.Limit_AngleHigh;
+                    var baseAngleLow   = update.BaseJoint.Limit_AngleLow;
+                    var lnAngleLow     = update.BaseLnJoint.Limit_AngleLow;
+                    var baseSpringMove = update.BaseJoint.SpringConst_Move; // [(N/mm)]
+                    var lnSpringMove   = update.BaseLnJoint.SpringConst_Move;
+                    var baseSpringRot  = update.BaseJoint.SpringConst_Rotate; // [(N/rad)]
+                    var lnSpringRot    = update.BaseLnJoint.SpringConst_Rotate;
 
                     this.ijoint[rowcnt, clmcnt].Limit_MoveHigh = new V3(
                         update.JointLerp.MoveX ? tt * baseMoveHigh.X + t * lnMoveHigh.X : baseMoveHigh.X,
@@ -320,11 +320,11 @@ namespace PMDESurfaceEditor
                     this.ijoint[rowcnt, clmcnt].Limit_AngleHigh = new V3(
                         update.JointLerp.AngleX ? tt * baseAngleHigh.X + t * lnAngleHigh.X : baseAngleHigh.X,
                         update.JointLerp.AngleY ? tt * baseAngleHigh.Y + t * lnAngleHigh.Y : baseAngleHigh.Y,
-                        update.JointLerp.AngleZ ? tt * baseAngleHigh.Z + t * lnAngleHigh.Z : baseAngleHigh.Z) * 0.017453292f;
+                        update.JointLerp.AngleZ ? tt * baseAngleHigh.Z + t * lnAngleHigh.Z : baseAngleHigh.Z) * SEMath.DEG2RAD;
                     this.ijoint[rowcnt, clmcnt].Limit_AngleLow = new V3(
                         update.JointLerp.AngleX ? tt * baseAngleLow.X + t * lnAngleLow.X : baseAngleLow.X,
                         update.JointLerp.AngleY ? tt * baseAngleLow.Y + t * lnAngleLow.Y : baseAngleLow.Y,
-                        update.JointLerp.AngleZ ? tt * baseAngleLow.Z + t * lnAngleLow.Z : baseAngleLow.Z) * 0.017453292f;
+                        update.JointLerp.AngleZ ? tt * baseAngleLow.Z + t * lnAngleLow.Z : baseAngleLow.Z) * SEMath.DEG2RAD;
                     this.ijoint[rowcnt, clmcnt].SpringConst_Move = new V3(
                         update.JointLerp.SpringMoveX ? tt * baseSpringMove.X + t * lnSpringMove.X : baseSpringMove.X,
                         update.JointLerp.SpringMoveY ? tt * baseSpringMove.Y + t * lnSpringMove.Y : baseSpringMove.Y,
@@ -348,18 +348,18 @@ namespace PMDESurfaceEditor
                 {
                     for (int clmcnt = 0; clmcnt < this.nsjclm; ++clmcnt)
                     {
-                        var baseMoveHigh = (V3)update.BaseSideJoint.Limit_MoveHigh; // [mm]
-                        var lnMoveHigh = (V3)update.BaseLnSideJoint.Limit_MoveHigh;
-                        var baseMoveLow = (V3)update.BaseSideJoint.Limit_MoveLow;
-                        var lnMoveLow = (V3)update.BaseLnSideJoint.Limit_MoveLow;
-                        var baseAngleHigh = (V3)update.BaseSideJoint.Limit_AngleHigh; // [degree]
-                        var lnAngleHigh = (V3)update.BaseLnSideJoint.Limit_AngleHigh;
-                        var baseAngleLow = (V3)update.BaseSideJoint.Limit_AngleLow;
-                        var lnAngleLow = (V3)update.BaseLnSideJoint.Limit_AngleLow;
-                        var baseSpringMove = (V3)update.BaseSideJoint.SpringConst_Move; // [(N/mm)]
-                        var lnSpringMove = (V3)update.BaseLnSideJoint.SpringConst_Move;
-                        var baseSpringRot = (V3)update.BaseSideJoint.SpringConst_Rotate; // [(N/rad)]
-                        var lnSpringRot = (V3)update.BaseLnSideJoint.SpringConst_Rotate;
+                        var baseMoveHigh = update.BaseSideJoint.Limit_MoveHigh; // [mm]
+                        var lnMoveHigh = update.BaseLnSideJoint.Limit_MoveHigh;
+                        var baseMoveLow = update.BaseSideJoint.Limit_MoveLow;
+                        var lnMoveLow = update.BaseLnSideJoint.Limit_MoveLow;
+                        var baseAngleHigh = update.BaseSideJoint.Limit_AngleHigh; // [degree]
+                        var lnAngleHigh = update.BaseLnSideJoint.Limit_AngleHigh;
+                        var baseAngleLow = update.BaseSideJoint.Limit_AngleLow;
+                        var lnAngleLow = update.BaseLnSideJoint.Limit_AngleLow;
+                        var baseSpringMove = update.BaseSideJoint.SpringConst_Move; // [(N/mm)]
+                        var lnSpringMove = update.BaseLnSideJoint.SpringConst_Move;
+                        var baseSpringRot = update.BaseSideJoint.SpringConst_Rotate; // [(N/rad)]
+                        var lnSpringRot = update.BaseLnSideJoint.SpringConst_Rotate;
 
                         this.isideJoint[rowcnt, clmcnt].Limit_MoveHigh = new V3(
                             update.SideJointLerp.MoveX ? tt * baseMoveHigh.X + t * lnMoveHigh.X : baseMoveHigh.X,
@@ -372,11 +372,11 @@ namespace PMDESurfaceEditor
                         this.isideJoint[rowcnt, clmcnt].Limit_AngleHigh = new V3(
                              update.SideJointLerp.AngleX ? tt * baseAngleHigh.X + t * lnAngleHigh.X : baseAngleHigh.X,
                              update.SideJointLerp.AngleY ? tt * baseAngleHigh.Y + t * lnAngleHigh.Y : baseAngleHigh.Y,
-                            update.SideJointLerp.AngleZ ? tt * baseAngleHigh.Z + t * lnAngleHigh.Z : baseAngleHigh.Z) * 0.017453292f;
+                            update.SideJointLerp.AngleZ ? tt * baseAngleHigh.Z + t * lnAngleHigh.Z : baseAngleHigh.Z) * SEMath.DEG2RAD;
                         this.isideJoint[rowcnt, clmcnt].Limit_AngleLow = new V3(
                             update.SideJointLerp.AngleX ? tt * baseAngleLow.X + t * lnAngleLow.X : baseAngleLow.X,
                             update.SideJointLerp.AngleY ? tt * baseAngleLow.Y + t * lnAngleLow.Y : baseAngleLow.Y,
-                            update.SideJointLerp.AngleZ ? tt * baseAngleLow.Z + t * lnAngleLow.Z : baseAngleLow.Z) * 0.017453292f;
+                            update.SideJointLerp.AngleZ ? tt * baseAngleLow.Z + t * lnAngleLow.Z : baseAngleLow.Z) * SEMath.DEG2RAD;
                         this.isideJoint[rowcnt, clmcnt].SpringConst_Move = new V3(
                             update.SideJointLerp.SpringMoveX ? tt * baseSpringMove.X + t * lnSpringMove.X : baseSpringMove.X,
                             update.SideJointLerp.SpringMoveY ? tt * baseSpringMove.Y + t * lnSpringMove.Y : baseSpringMove.Y,
