@@ -185,17 +185,13 @@ namespace PMDESurfaceEditor
         {
             V3 v = new V3(0f, 0f, 0f);
 
-            IPEVector3 nv;
-            // This is not a copy; it is the same array as anchors.
-            IPEVector3[,] copy = anchors;
-            int upperRow = copy.GetUpperBound(0);
-            int upperClm = copy.GetUpperBound(1);
-            for (int r = copy.GetLowerBound(0); r <= upperRow; r++)
+            int upperRow = anchors.GetUpperBound(0);
+            int upperClm = anchors.GetUpperBound(1);
+            for (int r = anchors.GetLowerBound(0); r <= upperRow; r++)
             {
-                for (int c = copy.GetLowerBound(1); c <= upperClm; c++)
+                for (int c = anchors.GetLowerBound(1); c <= upperClm; c++)
                 {
-                    nv = copy[r, c];
-                    v += (V3)nv;
+                    v += (V3)anchors[r, c];
                 }
             }
 

@@ -86,11 +86,10 @@ namespace PMDESurfaceEditor
             }
 
             // グリッドを生成します
-            int geo = nrow - 1;
             for (i = 0; i < nrow; i++)
             {
-                // nrow = 1 makes geo zero, so t becomes NaN.
-                t = (float)i / geo;
+                // nrow = 1 divides 0 by 0, so t becomes NaN.
+                t = (float)i / (nrow - 1);
                 grid[i] = new Vector3[nclm];
                 for (j = 0; j < nclm; j++)
                 {
@@ -126,10 +125,9 @@ namespace PMDESurfaceEditor
                 curves[i] = bdClm.GetCurve(ctrPtsR);
             }
 
-            int geo = nrow - 1;
             for (i = 0; i < nrow; i++)
             {
-                t = (float)i / geo;
+                t = (float)i / (nrow - 1);
                 for (j = 0; j < nclm; j++)
                 {
                     grid[i, j] = (PEPlugin.SDX.V3)curves[j].GetPosition(t);

@@ -9,7 +9,7 @@ namespace PMDESurfaceEditor
         #region Weight register
 
         /// <summary>
-        /// 選択頂点にBVEF2を登録する
+        /// 選択頂点にBDEF2を登録する
         /// 見つかった骨格から外れた位置になる
         /// </summary>
         /// <param name="bone">骨格配列[row, clm]</param>

@@ -210,7 +210,7 @@ namespace PMDESurfaceEditor
             return buff;
         }
 
-        // bondPosの左右に関節位置を入れる
+        // bodyPosの左右に関節位置を入れる
         public PEPlugin.Pmd.IPEVector3[,] GetSideJointPos(PEPlugin.Pmd.IPEVector3[,] bodyPos)
         {
             int i, j;
@@ -260,7 +260,7 @@ namespace PMDESurfaceEditor
         #region Weight register
 
         /// <summary>
-        /// 選択頂点にBVEF1を登録する
+        /// 選択頂点にBDEF1を登録する
         /// </summary>
         /// <param name="bone">骨格配列[row, clm]</param>
         /// <param name="selVertices">選択頂点インデックス配列</param>
@@ -316,7 +316,7 @@ namespace PMDESurfaceEditor
         }
 
         /// <summary>
-        /// 選択頂点にBVEF2を登録する
+        /// 選択頂点にBDEF2を登録する
         /// </summary>
         /// <param name="bone">骨格配列[row, clm]</param>
         /// <param name="selVertices">選択頂点インデックス配列</param>
@@ -435,7 +435,7 @@ namespace PMDESurfaceEditor
         }
 
         /// <summary>
-        /// 選択頂点にBVEF4を登録する
+        /// 選択頂点にBDEF4を登録する
         /// </summary>
         /// <param name="bone">骨格配列[row, clm]</param>
         /// <param name="selVertices">選択頂点インデックス配列</param>
@@ -451,7 +451,7 @@ namespace PMDESurfaceEditor
     public class OpenElementsBuilderRedun: OpenElementsBuilder
     {
         /// <summary>
-        /// 選択頂点にBVEF2を登録する
+        /// 選択頂点にBDEF2を登録する
         /// 見つかった骨格から外れた位置になる
         /// </summary>
         /// <param name="bone">骨格配列[row, clm]</param>

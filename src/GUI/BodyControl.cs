@@ -32,8 +32,8 @@ namespace PMDESurfaceEditor.GUI
 		private Label label96;
 		private NumericUpDown nudBodyFric;
 		private NumericUpDown nudLnBodyPosDamp;
-		private CheckBox cbLnBodyPosDump;
-		private CheckBox cbLnBodyRotDump;
+		private CheckBox cbLnBodyPosDamp;
+		private CheckBox cbLnBodyRotDamp;
 		private CheckBox cbLnBodyRest;
 		private CheckBox cbLnBodyFric;
 		private NumericUpDown nudLnBodyMass;
@@ -485,12 +485,12 @@ namespace PMDESurfaceEditor.GUI
 			set { this.cbLnBodyMass.Checked = value; }
 		}
 		public bool EnableLnPositionDamping {
-			get { return this.cbLnBodyPosDump.Checked; }
-			set { this.cbLnBodyPosDump.Checked = value; }
+			get { return this.cbLnBodyPosDamp.Checked; }
+			set { this.cbLnBodyPosDamp.Checked = value; }
 		}
 		public bool EnableLnRotationDamping {
-			get { return this.cbLnBodyRotDump.Checked; }
-			set { this.cbLnBodyRotDump.Checked = value; }
+			get { return this.cbLnBodyRotDamp.Checked; }
+			set { this.cbLnBodyRotDamp.Checked = value; }
 		}
 		public bool EnableLnRestitution {
 			get { return this.cbLnBodyRest.Checked; }
@@ -522,13 +522,13 @@ namespace PMDESurfaceEditor.GUI
 		{
 			this.nudLnBodyMass.Enabled = this.cbLnBodyMass.Checked;
 		}
-		void cbLnBodyPosDump_CheckedChanged(object sender, EventArgs e)
+		void cbLnBodyPosDamp_CheckedChanged(object sender, EventArgs e)
 		{
-			this.nudLnBodyPosDamp.Enabled = this.cbLnBodyPosDump.Checked;
+			this.nudLnBodyPosDamp.Enabled = this.cbLnBodyPosDamp.Checked;
 		}
-		void cbLnBodyRotDump_CheckedChanged(object sender, EventArgs e)
+		void cbLnBodyRotDamp_CheckedChanged(object sender, EventArgs e)
 		{
-			this.nudLnBodyRotDamp.Enabled = this.cbLnBodyRotDump.Checked;
+			this.nudLnBodyRotDamp.Enabled = this.cbLnBodyRotDamp.Checked;
 		}
 		void cbLnBodyRest_CheckedChanged(object sender, EventArgs e)
 		{
@@ -574,8 +574,8 @@ namespace PMDESurfaceEditor.GUI
 			this.label96 = new System.Windows.Forms.Label();
 			this.nudBodyFric = new System.Windows.Forms.NumericUpDown();
 			this.nudLnBodyPosDamp = new System.Windows.Forms.NumericUpDown();
-			this.cbLnBodyPosDump = new System.Windows.Forms.CheckBox();
-			this.cbLnBodyRotDump = new System.Windows.Forms.CheckBox();
+			this.cbLnBodyPosDamp = new System.Windows.Forms.CheckBox();
+			this.cbLnBodyRotDamp = new System.Windows.Forms.CheckBox();
 			this.cbLnBodyRest = new System.Windows.Forms.CheckBox();
 			this.cbLnBodyFric = new System.Windows.Forms.CheckBox();
 			this.nudLnBodyMass = new System.Windows.Forms.NumericUpDown();
@@ -719,8 +719,8 @@ namespace PMDESurfaceEditor.GUI
 			this.tableLayoutPanel43.Controls.Add(this.label96, 0, 4);
 			this.tableLayoutPanel43.Controls.Add(this.nudBodyFric, 1, 4);
 			this.tableLayoutPanel43.Controls.Add(this.nudLnBodyPosDamp, 3, 1);
-			this.tableLayoutPanel43.Controls.Add(this.cbLnBodyPosDump, 2, 1);
-			this.tableLayoutPanel43.Controls.Add(this.cbLnBodyRotDump, 2, 2);
+			this.tableLayoutPanel43.Controls.Add(this.cbLnBodyPosDamp, 2, 1);
+			this.tableLayoutPanel43.Controls.Add(this.cbLnBodyRotDamp, 2, 2);
 			this.tableLayoutPanel43.Controls.Add(this.cbLnBodyRest, 2, 3);
 			this.tableLayoutPanel43.Controls.Add(this.cbLnBodyFric, 2, 4);
 			this.tableLayoutPanel43.Controls.Add(this.nudLnBodyMass, 3, 0);
@@ -982,29 +982,29 @@ namespace PMDESurfaceEditor.GUI
             0,
             65536});
 			// 
-			// cbLnBodyPosDump
+			// cbLnBodyPosDamp
 			// 
-			this.cbLnBodyPosDump.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.cbLnBodyPosDump.AutoSize = true;
-			this.cbLnBodyPosDump.Location = new System.Drawing.Point(296, 29);
-			this.cbLnBodyPosDump.Name = "cbLnBodyPosDump";
-			this.cbLnBodyPosDump.Size = new System.Drawing.Size(72, 16);
-			this.cbLnBodyPosDump.TabIndex = 9;
-			this.cbLnBodyPosDump.Text = "線形補間";
-			this.cbLnBodyPosDump.UseVisualStyleBackColor = true;
-			this.cbLnBodyPosDump.CheckedChanged += new System.EventHandler(this.cbLnBodyPosDump_CheckedChanged);
+			this.cbLnBodyPosDamp.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.cbLnBodyPosDamp.AutoSize = true;
+			this.cbLnBodyPosDamp.Location = new System.Drawing.Point(296, 29);
+			this.cbLnBodyPosDamp.Name = "cbLnBodyPosDamp";
+			this.cbLnBodyPosDamp.Size = new System.Drawing.Size(72, 16);
+			this.cbLnBodyPosDamp.TabIndex = 9;
+			this.cbLnBodyPosDamp.Text = "線形補間";
+			this.cbLnBodyPosDamp.UseVisualStyleBackColor = true;
+			this.cbLnBodyPosDamp.CheckedChanged += new System.EventHandler(this.cbLnBodyPosDamp_CheckedChanged);
 			// 
-			// cbLnBodyRotDump
+			// cbLnBodyRotDamp
 			// 
-			this.cbLnBodyRotDump.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.cbLnBodyRotDump.AutoSize = true;
-			this.cbLnBodyRotDump.Location = new System.Drawing.Point(296, 54);
-			this.cbLnBodyRotDump.Name = "cbLnBodyRotDump";
-			this.cbLnBodyRotDump.Size = new System.Drawing.Size(72, 16);
-			this.cbLnBodyRotDump.TabIndex = 9;
-			this.cbLnBodyRotDump.Text = "線形補間";
-			this.cbLnBodyRotDump.UseVisualStyleBackColor = true;
-			this.cbLnBodyRotDump.CheckedChanged += new System.EventHandler(this.cbLnBodyRotDump_CheckedChanged);
+			this.cbLnBodyRotDamp.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.cbLnBodyRotDamp.AutoSize = true;
+			this.cbLnBodyRotDamp.Location = new System.Drawing.Point(296, 54);
+			this.cbLnBodyRotDamp.Name = "cbLnBodyRotDamp";
+			this.cbLnBodyRotDamp.Size = new System.Drawing.Size(72, 16);
+			this.cbLnBodyRotDamp.TabIndex = 9;
+			this.cbLnBodyRotDamp.Text = "線形補間";
+			this.cbLnBodyRotDamp.UseVisualStyleBackColor = true;
+			this.cbLnBodyRotDamp.CheckedChanged += new System.EventHandler(this.cbLnBodyRotDamp_CheckedChanged);
 			// 
 			// cbLnBodyRest
 			// 
