@@ -16,7 +16,7 @@ namespace PMDESurfaceEditor
     public class CloseElementsBuilder : IElementsBuilder
     {
         protected const float NEGLECT_WEIGHT = 0.001f;
-        protected const float PI = 3.1415927f;
+        protected const float PI = (float)Math.PI;
 
         public IPEVector3[,] GetBonePos(int nrow, int nclm, CurveBuilder cbRow, CurveBuilder cbClm, IPEVector3[,] anchors)
         {
@@ -308,7 +308,7 @@ namespace PMDESurfaceEditor
                 // top bone is bound to jointedBone instead.
                 if (itrRowIdx == 0 && jointedBone != null)
                 {
-                    jp = SEMath.OnOneDirection((V3)bone[0, itrClmIdx].Position, (V3)bone[1, itrClmIdx].Position, (V3)v.Position) ? false : true;
+                    jp = !SEMath.OnOneDirection((V3)bone[0, itrClmIdx].Position, (V3)bone[1, itrClmIdx].Position, (V3)v.Position);
                 }
                 if (jp)
                 {
